@@ -12,6 +12,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using torsaza.app.melviza.classes;
+using AppContext = torsaza.app.melviza.classes.AppContext;
 
 namespace torsaza.app.melviza
 {
@@ -25,6 +26,11 @@ namespace torsaza.app.melviza
         /// Cartella dati applicazione: solo per modalità debug può essere la directory di eseguibile
         /// </summary>
         public static string _FolderAppData { get; private set; }
+
+        /// <summary>
+        /// Sorgente dei log dell'applicazione e delle finestre
+        /// </summary>
+        public const string _LogSource = "App";
 
         /// <summary>
         /// System tray icon

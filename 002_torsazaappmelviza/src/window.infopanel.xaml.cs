@@ -5,6 +5,7 @@ using System.Windows.Input;
 using GarneRo.AccountServiceManager;
 using dev.core.utils;
 using torsaza.app.melviza.classes;
+using AppContext = torsaza.app.melviza.classes.AppContext;
 using System.Windows.Controls;
 
 namespace torsaza.app.melviza

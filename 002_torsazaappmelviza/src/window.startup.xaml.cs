@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.Windows;
 using System.Windows.Input;
 using torsaza.app.melviza.classes;
+using AppContext = torsaza.app.melviza.classes.AppContext;
 
 namespace torsaza.app.melviza
 {

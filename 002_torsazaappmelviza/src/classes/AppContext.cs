@@ -407,6 +407,29 @@ namespace torsaza.app.melviza.classes
   }
 
   [Serializable]
+  public class AccountContext
+  {
+    public String AccountUsername { get; set; }
+    public String AccountPassword { get; set; }
+    public String ApiClientID { get; set; }
+    public String ApiAddressURL { get; set; }
+    public Boolean AccountSendMailError { get; set; }
+
+    /// <summary>
+    /// A new manager at each read, initialized with the account: the caller owns and disposes it.
+    /// </summary>
+    public ApiManager ApiManager
+    {
+      get
+      {
+        ApiManager manager = new ApiManager(ApiAddressURL);
+        manager.Initialize(ApiClientID, AccountUsername, AccountPassword);
+        return manager;
+      }
+    }
+  }
+
+  [Serializable]
   public class TasksContext
   {
     public Int32 SchedulerWaitingMins { get; set; }

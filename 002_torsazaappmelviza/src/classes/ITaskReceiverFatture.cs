@@ -45,14 +45,14 @@ namespace torsaza.app.melviza.classes
                 // the throw.
                 get 
                 {
-                    if (FormatType == DownloadRequestType.p7m) return "XML (p7m)";
-                    else if (FormatType == DownloadRequestType.xml) return "XML (non firmato)";
-                    else if (FormatType == DownloadRequestType.AdE) return "PDF (AdE)";
-                    else if (FormatType == DownloadRequestType.pdfSimple) return "PDF (semplificato)";
-                    else if (FormatType == DownloadRequestType.pdfComplete) return "PDF (completo)";
+                    if (FormatType == DownloadRequestType.XML) return "XML (p7m)";
+                    else if (FormatType == DownloadRequestType.XMLunsigned) return "XML (non firmato)";
+                    else if (FormatType == DownloadRequestType.PdfADE) return "PDF (AdE)";
+                    else if (FormatType == DownloadRequestType.PdfTeldavikSimple) return "PDF (semplificato)";
+                    else if (FormatType == DownloadRequestType.PdfAssoSoftware) return "PDF (completo)";
                     else if (FormatType == DownloadRequestType.NotSet) return "";
-                    else if (FormatType == DownloadRequestType.Attachments) return "Esporta allegati (zip)";
-                    else if (FormatType == DownloadRequestType.AnyFile) return "Esporta ricevute (MT,RC,...)";
+                    else if (FormatType == DownloadRequestType.AttachmentsPack) return "Esporta allegati (zip)";
+                    else if (FormatType == DownloadRequestType.EvidencesPack) return "Esporta ricevute (MT,RC,...)";
                     throw new ArgumentOutOfRangeException("FormatType");
                 }
             }
@@ -193,10 +193,9 @@ namespace torsaza.app.melviza.classes
                                 LogInfo(string.Format("{0}. Download [filetype: {1}]", i, dwrtype.ToString()));
                                 try
                                 {
-                                    // data_filename is passed by ref and is not reset between
-                                    // downloads, so a response without a name can leave the
-                                    // previous file's name in place.
-                                    var data = HttpUtils.HttpWebRequest(service.Invoices_GetDownloadLink(token, tb.InvoiceKey, dwrtype), ref data_filename);
+                                    // data_filename is an out argument: each download sets it
+                                    // anew, to null when the response names no file.
+                                    var data = HttpUtils.HttpWebRequest(service.Invoices_GetDownloadLink(token, tb.InvoiceKey, dwrtype), out data_filename);
                                     if (data.Length > 0 && data_filename != null)
                                     {
                                         //DEDUPLICA
@@ -206,12 +205,12 @@ namespace torsaza.app.melviza.classes
                                         string file_name = remote_filename;
                                         var ext = PathUtils.GetFileExtensionDotted(remote_filename, false);
                                         var o_filename = Path.GetFileNameWithoutExtension(remote_filename);
-                                        // AdE and pdfComplete share the extension with other PDFs,
+                                        // PdfADE and PdfAssoSoftware share the extension with other PDFs,
                                         // so the tags ".AdE" and ".Asso" keep the names from
                                         // colliding.
-                                        if (dwrtype == DownloadRequestType.AdE)
+                                        if (dwrtype == DownloadRequestType.PdfADE)
                                             file_name = o_filename+".AdE" + ext;
-                                        else if (dwrtype == DownloadRequestType.pdfComplete)
+                                        else if (dwrtype == DownloadRequestType.PdfAssoSoftware)
                                             file_name = o_filename+".Asso"  + ext;
 
                                         //fix filename
@@ -226,11 +225,11 @@ namespace torsaza.app.melviza.classes
                                             // With %E in the pattern, the extension comes from
                                             // GetFileExtensionDotted(..., true) instead of false.
                                             ext = RenameFiles_NamingConvention.Contains("%E") ? PathUtils.GetFileExtensionDotted(remote_filename, true) : ext;
-                                            if (dwrtype == DownloadRequestType.AdE)
+                                            if (dwrtype == DownloadRequestType.PdfADE)
                                                 file_name = rename+".AdE" + ext;
-                                            else if (dwrtype == DownloadRequestType.pdfComplete)
+                                            else if (dwrtype == DownloadRequestType.PdfAssoSoftware)
                                                 file_name = rename+".Asso"  + ext;
-                                            else if (dwrtype == DownloadRequestType.AnyFile)
+                                            else if (dwrtype == DownloadRequestType.EvidencesPack)
                                                 file_name = rename + "." + o_filename  + ext;
                                             else
                                                 file_name = rename + ext;
@@ -243,7 +242,7 @@ namespace torsaza.app.melviza.classes
                                             // PDF formats are not compared by hash. An exact-case
                                             // match of the existing name counts as already
                                             // processed, and any other match gets a unique name.
-                                            if (dwrtype == DownloadRequestType.pdfSimple || dwrtype == DownloadRequestType.AdE || dwrtype == DownloadRequestType.pdfComplete)
+                                            if (dwrtype == DownloadRequestType.PdfTeldavikSimple || dwrtype == DownloadRequestType.PdfADE || dwrtype == DownloadRequestType.PdfAssoSoftware)
                                             {
                                                 var alreay_file_dir = Path.GetDirectoryName(local_filename);
                                                 var alreay_file_namef = Path.GetFileName(local_filename);
@@ -282,7 +281,7 @@ namespace torsaza.app.melviza.classes
                                             throw new Exception("Errore nella scrittura del file [CORRUPTED_OUTPUT]");
                                         }
                                     }
-                                    else if (dwrtype != DownloadRequestType.AnyFile && dwrtype != DownloadRequestType.Attachments)
+                                    else if (dwrtype != DownloadRequestType.EvidencesPack && dwrtype != DownloadRequestType.AttachmentsPack)
                                     {
                                         LogInfo(string.Format("{0}. Errore nella risposta del server (empty bytes or null filename)", i));
                                         isSomeError = true;

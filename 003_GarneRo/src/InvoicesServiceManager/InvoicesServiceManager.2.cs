@@ -22,6 +22,8 @@ namespace GarneRo.InvoicesServiceManager {
         AttachmentsPack = 6,
         [System.Runtime.Serialization.EnumMemberAttribute()]
         EvidencesPack = 7,
+        // Non inviato dal servizio: formato non impostato
+        NotSet = -1,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

@@ -12,7 +12,7 @@ namespace dev.core.utils
 		/// <summary>
 		/// Da un oggetto si ricavano tutte le proprietà
 		/// </summary>
-		public static string ToStringProperties<T>(T obj)
+		public static string ToStringProperties<T>(this T obj)
 		{
 			return ToStringProperties(obj, false);
 		}
