@@ -173,10 +173,6 @@ namespace dev.core.utils
 			{
 				// format virgola o format inglese
 				text = text.Replace(",", ".").Replace(" ", "").Trim();
-				// aggiunge 0 iniziale se manca
-				if (text.StartsWith("."))
-					text = "0" + text;
-
 				// determina il segno e rimuove da text se presente valore negativo
 				bool is_negative = false;
 				if (text.StartsWith("-"))
@@ -185,6 +181,10 @@ namespace dev.core.utils
 					text = text.Replace("-", "");
 					is_negative = true;
 				}
+
+				// aggiunge 0 iniziale se manca (dopo il segno, così "-,5" vale -0,5)
+				if (text.StartsWith("."))
+					text = "0" + text;
 
 				string dec = "0";
 				string integer = text.Replace(".", "");
