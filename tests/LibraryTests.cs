@@ -233,6 +233,7 @@ namespace torsaza.tests
                         byte[] answer = Encoding.UTF8.GetBytes(string.Format("{{\"method\":\"{0}\",\"query\":\"{1}\",\"body\":\"{2}\"}}",
                             context.Request.HttpMethod, context.Request.Url.Query, body));
                         context.Response.AddHeader("Content-Disposition", "attachment; filename=\"risposta.json\"");
+                        context.Response.ContentLength64 = answer.Length;
                         context.Response.OutputStream.Write(answer, 0, answer.Length);
                         context.Response.Close();
                     }
