@@ -93,7 +93,7 @@ namespace PlatformStandIn
         public void Dispose()
         {
             foreach (ServiceHost host in _Hosts)
-                host.Abort();
+                host.Close();
             _Listener.Close();
         }
 
