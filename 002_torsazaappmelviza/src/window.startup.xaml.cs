@@ -26,6 +26,13 @@ namespace torsaza.app.melviza
             if (licensing == null)
                 licensing = new LicensingContext();
             DataContext = licensing;
+            // PasswordBox.Password can't be bound: it is copied to and from the context by hand.
+            txtPassword.Password = licensing.Password;
+        }
+
+        private void Password_Changed(object sender, RoutedEventArgs e)
+        {
+            ((LicensingContext)DataContext).Password = txtPassword.Password;
         }
 
         private void Button_Click(object sender, RoutedEventArgs e)
