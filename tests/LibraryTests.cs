@@ -193,12 +193,26 @@ namespace torsaza.tests
         }
 
         [Fact]
-        public void MutexProgram_NameDependsOnArguments()
+        public void MutexProgram_NameDependsOnArgumentsAndASecondStartExits()
         {
             string name = MutexProgram.GetMutexUniqueName(new[] { "--run" });
             Assert.Equal(name, MutexProgram.GetMutexUniqueName(new[] { "--run" }));
             Assert.NotEqual(name, MutexProgram.GetMutexUniqueName(new[] { "--config" }));
             Assert.Equal(64, name.Length);
+
+            System.Diagnostics.ProcessStartInfo start = new System.Diagnostics.ProcessStartInfo("mono", "mutex.child.exe --run")
+            {
+                WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory,
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            };
+            using (System.Diagnostics.Process child = System.Diagnostics.Process.Start(start))
+            {
+                string output = child.StandardOutput.ReadToEnd();
+                child.WaitForExit();
+                Assert.Equal(0, child.ExitCode);
+                Assert.Equal("first instance running", output.Trim());
+            }
         }
 
         [Fact]
