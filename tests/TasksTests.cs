@@ -86,7 +86,7 @@ namespace torsaza.tests
                 }
             };
 
-            TaskRunner runner = new TaskRunner(tasks, new AccountContext { AccountUsername = Platform.Username, AccountPassword = Platform.Password, ApiClientID = Platform.ClientId, ApiAddressURL = _Platform.Address }.ApiManager);
+            TaskRunner runner = new TaskRunner(tasks, Account());
             runner.RunAll();
 
             Assert.Equal(new[] { "SendXMLTask:OK:2 files elaborati [OK: 1, errori: 1]", "SendIVAbyDFTask:OK:1 files elaborati [OK: 1, errori: 0]" },

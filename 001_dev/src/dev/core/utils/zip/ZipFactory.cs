@@ -40,7 +40,7 @@ namespace dev.core.utils.zip
         {
             if (!String.IsNullOrEmpty(srcFilepath) && !String.IsNullOrEmpty(relativePath))
             {
-                zip.CreateEntryFromFile(srcFilepath, relativePath.Replace("\\", "/").Trim().TrimStart('/'));
+                zip.CreateEntryFromFile(srcFilepath, ZipReader.NormalizeFilename(relativePath));
             }
             else
             {

@@ -251,7 +251,7 @@ namespace dev.core.utils.zip
         /// </summary>
         /// <param name="file_name">Name of the file.</param>
         /// <returns></returns>
-        private String NormalizeFilename(String file_name)
+        internal static String NormalizeFilename(String file_name)
         {
             if (!String.IsNullOrEmpty(file_name))
             {
