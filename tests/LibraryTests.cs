@@ -127,6 +127,7 @@ namespace torsaza.tests
             Assert.Equal("mille", StringUtils.InLettere(1000));
             Assert.Equal("duemilaventuno", StringUtils.InLettere(2021));
             Assert.Equal("unmilionecentotrentottomilaquattrocentoventi", StringUtils.InLettere(1138420));
+            Assert.Equal("duemiliardicentoquarantasettemilioniquattrocentoottantatremilaseicentoquarantotto", StringUtils.InLettere(int.MinValue));
 
             CultureInfo culture = Thread.CurrentThread.CurrentCulture;
             try
@@ -331,6 +332,7 @@ namespace torsaza.tests
 
             Assert.Equal("a\\u0001b", XmlIgnoreInvalidChars.ToValidXmlCharactersString("a\u0001b"));
             Assert.Equal("ab", XmlIgnoreInvalidChars.ToValidXmlCharactersString("a\u0001b", true));
+            Assert.Equal("a\U0001F600b", XmlIgnoreInvalidChars.ToValidXmlCharactersString("a\U0001F600b", true));
             Assert.Contains("<v>ab</v>", new XElement("v", "a\u0001b").ToStringIgnoreInvalidChars(true));
 
             Invoice clone = back.DeepClone();

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.Windows;
 using System.Windows.Input;
@@ -129,6 +130,14 @@ namespace torsaza.app.melviza
         {
             Button_Click(sender, null);
         }
+
+        private void Window_Closing(object sender, CancelEventArgs e)
+        {
+            // Closing only hides the panel, so the tray can show the same instance again.
+            e.Cancel = true;
+            Window_Close();
+        }
+
         #region Private Helpers
 
         private void Window_Close()

@@ -308,6 +308,11 @@ namespace torsaza.app.melviza.classes
     }
 
     #region HelperMethods
+    /// <summary>
+    /// DES key of the files under config/, for both reading and writing: neither weak nor semi-weak, which DES refuses.
+    /// </summary>
+    private static readonly Byte[] _ContextKey = new Byte[] { 0x4D, 0x3A, 0x91, 0x2C, 0x6E, 0xB7, 0x58, 0xE3 };
+
     private static T LoadContext<T>() where T : class
     {
       return LoadContext<T>(null);
@@ -327,8 +332,7 @@ namespace torsaza.app.melviza.classes
           "AppContext.LoadContext<T> [input_filepath: '{0}']",
           input_filepath), App._LogSource);
 
-        // placeholder key
-        using (MemoryStream ms = new MemoryStream(Cryptography.Decrypt(File.ReadAllBytes(input_filepath), new Byte[] { 0x0, 0x0, 0x0, 0x0, 0x0, 0x0, 0x0, 0x0 })))
+        using (MemoryStream ms = new MemoryStream(Cryptography.Decrypt(File.ReadAllBytes(input_filepath), _ContextKey)))
         {
           System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
           return (T)formatter.Deserialize(ms);
@@ -376,8 +380,7 @@ namespace torsaza.app.melviza.classes
         {
           System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
           formatter.Serialize(ms, context);
-          // placeholder key
-          Byte[] _datalocal = Cryptography.Encrypt(ms.ToArray(), new Byte[] { 0x0, 0x0, 0x0, 0x0, 0x0, 0x0, 0x0, 0x0 });
+          Byte[] _datalocal = Cryptography.Encrypt(ms.ToArray(), _ContextKey);
           File.WriteAllBytes(input_filepath, _datalocal);
         }
       }

@@ -255,7 +255,7 @@ namespace dev.core.utils
 
 			// The sign is dropped, so negative numbers read as their absolute value. The long
 			// avoids overflow for int.MinValue.
-			long intero = Math.Abs(number);
+			long intero = Math.Abs((long)number);
 			string testo_da_convertire = intero.ToString();
 
 			//Cambia la virgola mobile in . anche se non dovrebbe essere presente

@@ -94,7 +94,8 @@ namespace dev.core.utils.xml
                 return c == 0x9 || c == 0xA || c == 0xD;
             }
 
-            return (c >= 0xe000 && c <= 0xfffd) || c > 0xffff;
+            // A character beyond U+FFFF stands in a string as two surrogate halves.
+            return (c >= 0xe000 && c <= 0xfffd) || char.IsSurrogate(c);
         }
 
         /// <summary>
