@@ -170,7 +170,7 @@ namespace torsaza.tests
                 string filename;
                 byte[] evidence = HttpUtils.HttpWebRequest(datiiva.DatiIVA_GetDownloadLinkEvidence(token, list[0].DatIVAKey), out filename);
                 Assert.Equal("IT01_DF_001_RC.xml", filename);
-                Assert.Contains("<Esito>accepted</Esito>", Encoding.UTF8.GetString(evidence));
+                Assert.Contains("<Esito>iva_validated</Esito>", Encoding.UTF8.GetString(evidence));
             }
         }
 

@@ -133,14 +133,13 @@ namespace torsaza.tests
         public void SendPDFtoCollector_SendsWithItsKeyAndRecyclesWhatWentThrough()
         {
             SendPDFtoCollectorTask task = new SendPDFtoCollectorTask { Working_CollectorKey = Platform.CollectorKey, Backup_TrashOrNot = true,
-                WorkingFolder = Folder(Platform.Entry("a.pdf", Platform.Pdf), Platform.Entry("b.pdf", Bad)) };
+                WorkingFolder = Folder(Platform.Entry("a.pdf", Platform.Pdf), Platform.Entry("b.csv", Bad)) };
 
-            Assert.Equal("2 files elaborati [OK: 1, errori: 1]", Work(task));
+            Assert.Equal("2 files elaborati [OK: 2, errori: 0]", Work(task));
 
-            Assert.False(File.Exists(Path.Combine(task.WorkingFolder, "a.pdf")));
+            Assert.Empty(Directory.GetFiles(task.WorkingFolder));
             Assert.False(Directory.Exists(Path.Combine(task.WorkingFolder, ".Elaborati")));
-            Assert.True(File.Exists(Path.Combine(task.WorkingFolder, ".Errori", _Day, "b.pdf")));
-            Assert.Equal(Platform.CollectorKey, _Platform.Server.Sent.Single().Invoice.InfoNotes2);
+            Assert.Equal(new[] { Platform.CollectorKey, Platform.CollectorKey }, _Platform.Server.Sent.Select(p => p.Invoice.InfoNotes2));
 
             task.Working_CollectorKey = "ALTRO";
             File.WriteAllBytes(Path.Combine(task.WorkingFolder, "c.pdf"), Platform.Pdf);

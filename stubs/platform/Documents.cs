@@ -6,6 +6,8 @@ using System.Globalization;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Security.Cryptography;
+using System.Security.Cryptography.Pkcs;
 using System.Text;
 using System.Xml.Linq;
 using GarneRo.InvoicesServiceManager;
@@ -44,6 +46,18 @@ namespace PlatformStandIn
         public static bool IsPdf(byte[] bytes)
         {
             return bytes.Length >= 4 && Encoding.ASCII.GetString(bytes, 0, 4) == "%PDF";
+        }
+
+        /// <summary>The content of a signed CMS/PKCS#7 envelope (.p7m), or no bytes when it is not one.</summary>
+        public static byte[] SignedContent(byte[] bytes)
+        {
+            try
+            {
+                SignedCms envelope = new SignedCms();
+                envelope.Decode(bytes);
+                return envelope.ContentInfo.Content;
+            }
+            catch (CryptographicException) { return new byte[0]; }
         }
 
         /// <summary>The XML document, or null when it is not well-formed.</summary>
@@ -96,6 +110,12 @@ namespace PlatformStandIn
             foreach (XElement allegato in xml.Descendants().Where(p => p.Name.LocalName == "Allegati"))
                 stored.Attachments[Value(allegato, "NomeAttachment")] = Convert.FromBase64String(Value(allegato, "Attachment"));
             return stored;
+        }
+
+        /// <summary>An invoice with no FatturaPA data (a PDF to convert, a collected file): empty texts, not nulls, in the fields files are named by.</summary>
+        public static Invoice WithoutData(string notes)
+        {
+            return new Invoice { FatturaNumero = "", DichiaranteDenominazione = "", DichiarantePartitaIva = "", ClienteDenominazione = "", ClientePartitaIva = "", ClienteCodiceFiscale = "", InfoNotes2 = notes };
         }
 
         /// <summary>A one-page PDF with the given lines of text.</summary>

@@ -40,6 +40,9 @@ namespace PlatformStandIn
 
         [OperationContract(Action = "http://tempuri.org/IExchangeService/Exchange_ImportZipPDFToCollector", ReplyAction = "http://tempuri.org/IExchangeService/Exchange_ImportZipPDFToCollectorResponse")]
         Exchange_ImportZipPDFToCollectorResponse Exchange_ImportZipPDFToCollector(Exchange_ImportZipPDFToCollectorRequest request);
+
+        [OperationContract(Action = "http://tempuri.org/IExchangeService/Exchange_ImportZipOnlyToConserve", ReplyAction = "http://tempuri.org/IExchangeService/Exchange_ImportZipOnlyToConserveResponse")]
+        Exchange_ImportZipOnlyToConserveResponse Exchange_ImportZipOnlyToConserve(Exchange_ImportZipOnlyToConserveRequest request);
     }
 
     [ServiceContract(Name = "IInvoicesService", Namespace = "http://tempuri.org/")]
@@ -159,16 +162,29 @@ namespace PlatformStandIn
             return null;
         }
 
+        /// <summary>Stores a well-formed FatturaPA entry as a sent invoice with the given status.</summary>
+        private Func<string, byte[], string> TakeXml(string status)
+        {
+            return (name, bytes) =>
+            {
+                XDocument xml = Documents.ReadXml(bytes);
+                if (xml == null)
+                    return "XML non ben formato";
+                return StoreInvoice(name, bytes, Documents.ReadInvoice(xml, bytes, name), status);
+            };
+        }
+
         public Exchange_ImportZipXMLPackToSendResponse Exchange_ImportZipXMLPackToSend(Exchange_ImportZipXMLPackToSendRequest request)
         {
             return new Exchange_ImportZipXMLPackToSendResponse { Body = new Exchange_ImportZipXMLPackToSendResponseBody {
-                Exchange_ImportZipXMLPackToSendResult = Import(request.Body.token, "xml", request.Body.zip_bytes, (name, bytes) =>
-                {
-                    XDocument xml = Documents.ReadXml(bytes);
-                    if (xml == null)
-                        return "XML non ben formato";
-                    return StoreInvoice(name, bytes, Documents.ReadInvoice(xml, bytes, name), request.Body.please_validate ? "sent_to_ade" : "draft");
-                }) } };
+                Exchange_ImportZipXMLPackToSendResult = Import(request.Body.token, "xml", request.Body.zip_bytes, TakeXml(request.Body.please_validate ? "sent_to_ade" : "draft")) } };
+        }
+
+        /// <summary>Issued invoices kept only for archiving: stored as sent, with status imported.</summary>
+        public Exchange_ImportZipOnlyToConserveResponse Exchange_ImportZipOnlyToConserve(Exchange_ImportZipOnlyToConserveRequest request)
+        {
+            return new Exchange_ImportZipOnlyToConserveResponse { Body = new Exchange_ImportZipOnlyToConserveResponseBody {
+                Exchange_ImportZipOnlyToConserveResult = Import(request.Body.token, "conserve", request.Body.zip_bytes, TakeXml("imported")) } };
         }
 
         public Exchange_ImportZipPDFToConvertResponse Exchange_ImportZipPDFToConvert(Exchange_ImportZipPDFToConvertRequest request)
@@ -176,7 +192,7 @@ namespace PlatformStandIn
             return new Exchange_ImportZipPDFToConvertResponse { Body = new Exchange_ImportZipPDFToConvertResponseBody {
                 Exchange_ImportZipPDFToConvertResult = Import(request.Body.token, "pdf", request.Body.zip_bytes, (name, bytes) =>
                     !Documents.IsPdf(bytes) ? "Il file non è un PDF"
-                    : StoreInvoice(name, bytes, new StoredInvoice { Source = bytes, Invoice = new Invoice() }, request.Body.please_validate ? "sent_to_ade" : "draft")) } };
+                    : StoreInvoice(name, bytes, new StoredInvoice { Source = bytes, Invoice = Documents.WithoutData(null) }, request.Body.please_validate ? "sent_to_ade" : "draft")) } };
         }
 
         public Exchange_ImportZipPDFToCollectorResponse Exchange_ImportZipPDFToCollector(Exchange_ImportZipPDFToCollectorRequest request)
@@ -185,8 +201,7 @@ namespace PlatformStandIn
             return new Exchange_ImportZipPDFToCollectorResponse { Body = new Exchange_ImportZipPDFToCollectorResponseBody {
                 Exchange_ImportZipPDFToCollectorResult = Import(request.Body.token, "collector", request.Body.zip_bytes, (name, bytes) =>
                     !known ? string.Format("Chiave collettore sconosciuta [{0}]", request.Body.collector_key)
-                    : !Documents.IsPdf(bytes) ? "Il file non è un PDF"
-                    : StoreInvoice(name, bytes, new StoredInvoice { Source = bytes, Invoice = new Invoice { InfoNotes2 = request.Body.collector_key } }, "collected")) } };
+                    : StoreInvoice(name, bytes, new StoredInvoice { Source = bytes, Invoice = Documents.WithoutData(request.Body.collector_key) }, "collected")) } };
         }
     }
 
@@ -301,10 +316,10 @@ namespace PlatformStandIn
                 return _Server.VatData.Select(p => p.DatiIVA).ToList();
         }
 
-        /// <summary>A DatiFattura (DF) or a periodic VAT settlement (LI) communication is accepted; any other is an error.</summary>
+        /// <summary>A DatiFattura (DF) or a periodic VAT settlement (LI) communication, plain or signed (.p7m), is validated; any other is an error.</summary>
         private string Take(string name, byte[] bytes)
         {
-            XDocument xml = Documents.ReadXml(bytes);
+            XDocument xml = Documents.ReadXml(name.EndsWith(".p7m", StringComparison.OrdinalIgnoreCase) ? Documents.SignedContent(bytes) : bytes);
             if (xml == null)
                 return "XML non ben formato";
             string type = xml.Root.Name.LocalName == "DatiFattura" ? "DF" : xml.Root.Name.LocalName == "Fornitura" ? "LI" : null;
@@ -322,8 +337,8 @@ namespace PlatformStandIn
                     DatIVAType = type,
                     DatIVAAnnoFiscale = int.TryParse(Documents.Value(xml, "AnnoImposta"), out anno) ? anno : DateTime.Now.Year,
                     PartitaIvaCF = Documents.Value(xml, "IdCodice") ?? Documents.Value(xml, "CodiceFiscale"),
-                    Status = "accepted",
-                    StatusMessage = "Comunicazione accettata",
+                    Status = "iva_validated",
+                    StatusMessage = "Comunicazione validata",
                     StatusTimestamp = DateTime.Now,
                 }
             });
