@@ -295,6 +295,13 @@ namespace torsaza.tests
             Assert.Contains("From: app@example.it", mail);
             Assert.Contains("Subject: Esito invio", mail);
             Assert.Contains("text/html", mail);
+
+            // Without a from address, an account name that is no address leaves the configured one.
+            client = new SmtpClient { DeliveryMethod = SmtpDeliveryMethod.SpecifiedPickupDirectory, PickupDirectoryLocation = TestUtils.NewTempFolder(),
+                Credentials = new NetworkCredential("utente", "segreta") };
+            using (SmtpSender sender = new SmtpSender(client))
+                sender.Send("user@example.it", "Fattura", "in allegato");
+            Assert.Contains("From: noreply@example.it", File.ReadAllText(Directory.GetFiles(client.PickupDirectoryLocation).Single()));
         }
 
         [Serializable]
@@ -329,6 +336,10 @@ namespace torsaza.tests
             string[] errors;
             Assert.False(element.ValidateSchema(schema, out errors));
             Assert.Single(errors);
+            XmlSchema two = XmlHelper.ReadXmlSchema(new MemoryStream(Encoding.UTF8.GetBytes(
+                "<xs:schema xmlns:xs='http://www.w3.org/2001/XMLSchema' targetNamespace='urn:test' elementFormDefault='qualified'>" +
+                "<xs:element name='Lotto' type='xs:int'/><xs:element name='Nota' type='xs:int'/><xs:element name='Numero' type='xs:string'/></xs:schema>")));
+            Assert.True(new XElement(XName.Get("Numero", "urn:test"), "FT-25").ValidateSchema(two));
 
             Assert.Equal("a\\u0001b", XmlIgnoreInvalidChars.ToValidXmlCharactersString("a\u0001b"));
             Assert.Equal("ab", XmlIgnoreInvalidChars.ToValidXmlCharactersString("a\u0001b", true));

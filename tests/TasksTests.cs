@@ -206,6 +206,33 @@ namespace torsaza.tests
             Assert.Null(Work(collector));
         }
 
+        private class OneFileAtATimeTask : SendXMLTask
+        {
+            public override bool WorkingFolder_UseZip { get { return false; } }
+
+            public override void DoWork_File(ApiManager services, string input_filepath, bool? must_approve, out string[] outputs_OK, out Dictionary<string, string> outputs_errors)
+            {
+                string name = Path.GetFileName(input_filepath);
+                if (name == "c.xml")
+                    throw new IOException("File in uso");
+                outputs_OK = name == "a.xml" ? new[] { name } : null;
+                outputs_errors = name == "b.xml" ? new Dictionary<string, string> { { name, "Rifiutato" } } : null;
+            }
+        }
+
+        [Fact]
+        public void OneFileAtATime_AFailingFileLeavesTheOthersHandled()
+        {
+            OneFileAtATimeTask task = new OneFileAtATimeTask { WorkingFolder = Folder(Platform.Entry("a.xml", Bad), Platform.Entry("b.xml", Bad), Platform.Entry("c.xml", Bad)) };
+            string message;
+            task.DoWork(null, out message);
+
+            Assert.Equal("3 files elaborati [OK: 1, errori: 2]", message);
+            Assert.True(File.Exists(Path.Combine(task.WorkingFolder, ".Elaborati", _Day, "a.xml")));
+            Assert.Equal("Rifiutato", File.ReadAllText(Path.Combine(task.WorkingFolder, ".Errori", _Day, "b.xml_err.txt")));
+            Assert.Equal("File in uso", File.ReadAllText(Path.Combine(task.WorkingFolder, ".Errori", _Day, "c.xml_err.txt")));
+        }
+
         [Fact]
         public void Unreachable_FilesStayForTheNextRun()
         {

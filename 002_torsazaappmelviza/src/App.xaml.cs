@@ -310,8 +310,14 @@ namespace torsaza.app.melviza
         {
             // Files are read from the embedded Resources/icons folder, so any new icon name must
             // exist there as a resource.
-            var s = Application.GetResourceStream(new Uri("pack://application:,,,/torsaza.app.melviza;component/Resources/icons/" + IconFilename)).Stream;
-            _NotifyIcon.Icon = new System.Drawing.Icon(s);
+            // The icon copies the stream, so both the stream and the icon it replaces are released.
+            using (var s = Application.GetResourceStream(new Uri("pack://application:,,,/torsaza.app.melviza;component/Resources/icons/" + IconFilename)).Stream)
+            {
+                var previous = _NotifyIcon.Icon;
+                _NotifyIcon.Icon = new System.Drawing.Icon(s);
+                if (previous != null)
+                    previous.Dispose();
+            }
         }
 
         /// <summary>

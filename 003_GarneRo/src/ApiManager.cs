@@ -64,6 +64,8 @@ namespace GarneRo {
         /// </summary>
         public void Initialize(String client_id, String username, String password) {
 
+            if (_TokenManager != null)
+                _TokenManager.Dispose();
             _TokenManager = new TokenManager(_Address, client_id, username, password);
             _Token = null;
             _TokenExpirationDate = null;

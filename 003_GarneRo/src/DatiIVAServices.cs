@@ -1,4 +1,5 @@
 using System;
+using System.ServiceModel;
 using GarneRo.DatiIVAServiceManager;
 
 namespace GarneRo {
@@ -13,11 +14,14 @@ namespace GarneRo {
         { }
 
         /// <summary>
-        /// Close can throw if the channel is faulted.
+        /// A faulted channel is aborted, since Close would throw there and hide the call's error.
         /// </summary>
         public void Dispose() {
 
-            Close();
+            if (State == CommunicationState.Faulted)
+                Abort();
+            else
+                Close();
         }
     }
 }

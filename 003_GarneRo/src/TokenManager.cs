@@ -12,10 +12,10 @@ namespace GarneRo {
         public TokenManager(String address, String client_id, String username, String password) {
 
             _Username = username;
-            // Username goes in the query string unescaped; client_id and password go in the POST
+            // Username goes in the query string, escaped; client_id and password go in the POST
             // body.
             _RequestURL = new Uri(address + 
-                (!address.EndsWith("/") ? "/" : "") + "api/GetToken.aspx?username=" + username);
+                (!address.EndsWith("/") ? "/" : "") + "api/GetToken.aspx?username=" + Uri.EscapeDataString(username));
 
             _RequestParameters = new Dictionary<String, String>();
             _RequestParameters.Add("client_id", client_id);

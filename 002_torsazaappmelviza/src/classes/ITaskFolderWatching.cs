@@ -230,11 +230,20 @@ namespace torsaza.app.melviza.classes
                             string[] _outputs_OK;
                             Dictionary<string, string> _outputs_errors;
                             // Without zip, every file is processed here as it is selected; there
-                            // is no break, so the whole list forms one batch.
-                            this.DoWork_File(services, filepath_src, must_approve, out _outputs_OK, out _outputs_errors);
+                            // is no break, so the whole list forms one batch. A file that throws
+                            // gets the message as its error, and the batch goes on.
+                            try
+                            {
+                                this.DoWork_File(services, filepath_src, must_approve, out _outputs_OK, out _outputs_errors);
+                            }
+                            catch (Exception ex)
+                            {
+                                _outputs_OK = null;
+                                _outputs_errors = new Dictionary<string, string> { { filename, ex.Message } };
+                            }
 
                             // Add also OK files
-                            if (outputs_OK != null)
+                            if (_outputs_OK != null)
                                 outputs_OK.AddRange(_outputs_OK);
 
                             // Add also 'not processed' Files
@@ -300,7 +309,9 @@ namespace torsaza.app.melviza.classes
                         {
                             // Flags the pack as a network error only when the message contains
                             // neither "Timeout" nor "Connessione". A flagged pack leaves all its
-                            // files in place to be retried.
+                            // files in place to be retried. A timeout or a closed connection
+                            // ("Connessione sottostante chiusa") comes after the pack was sent and
+                            // may have been imported, so its files are not sent twice.
                             if (!ex.Message.Contains("Timeout") && !ex.Message.Contains("Connessione"))
                                 pack_networkerror = true;
 
@@ -378,11 +389,10 @@ namespace torsaza.app.melviza.classes
 
                                 if (!is_successfull && !string.IsNullOrEmpty(filepath_result))
                                 {
-                                    // Error text is written beside the moved file; its name is
-                                    // built from the name before it was made unique, so the two
-                                    // names can differ.
+                                    // Error text is written beside the moved file, under its
+                                    // unique name.
                                     System.IO.File.WriteAllText(
-                                        Path.Combine(_temp_backup_folder, _temp_backup_filename + "_err.txt"),
+                                        _temp_move_filepath + "_err.txt",
                                         filepath_result);
                                     this.SendLogError(services, 201,
                                         string.Format("{0}. Fattura non emessa e copiata nella cartella backup.",
@@ -391,8 +401,10 @@ namespace torsaza.app.melviza.classes
                             }
                             else
                             {
-                                // Connessione
-                                _retry_errors += 1;
+                                // Connessione; a file already among the errors (lock error) is
+                                // counted once.
+                                if (!pack_outputs_errors.ContainsKey(filename))
+                                    _retry_errors += 1;
                                 // The path reported here is the backup path that was worked out,
                                 // but the file itself was not moved there.
                                 LogInfo(string.Format("{0}. Nuovo tentativo prossima esecuzione Task.", _count));

@@ -217,11 +217,10 @@ namespace torsaza.app.melviza.classes
                                         if (!string.IsNullOrEmpty(RenameFiles_NamingConvention))
                                         {
                                             var rename = Utils_ApplyNamingConvention(RenameFiles_NamingConvention, tb);
-                                            // %A is replaced after the invoice fields. Removing %E
-                                            // afterwards also strips any "%E" found inside the
-                                            // inserted name.
+                                            // %A is replaced after the invoice fields, and after %E
+                                            // is removed, so a "%E" inside the inserted name stays.
+                                            rename = rename.Replace("%E", ""); //escape E[xtension]
                                             rename = rename.Replace("%A", o_filename);
-                                            rename = rename.Replace("%E", ""); //escape E[xtension] attention after %A is replaced to prevent %E replacements (inside filename)
                                             // With %E in the pattern, the extension comes from
                                             // GetFileExtensionDotted(..., true) instead of false.
                                             ext = RenameFiles_NamingConvention.Contains("%E") ? PathUtils.GetFileExtensionDotted(remote_filename, true) : ext;
@@ -249,8 +248,7 @@ namespace torsaza.app.melviza.classes
                                                 if (string.Compare(Directory.GetFiles(alreay_file_dir, alreay_file_namef)[0], local_filename, false) == 0)
                                                 {
                                                     LogInfo(string.Format("{0}. File già elaborato [{1}]", i, local_filename));
-                                                    // This skip does not increment
-                                                    // FilesAlreadyDOWNLOADED.
+                                                    FilesAlreadyDOWNLOADED++;
                                                     continue;
                                                 }
                                                 else
@@ -268,16 +266,14 @@ namespace torsaza.app.melviza.classes
 
 
                                         LogInfo(string.Format("{0}. Scrittura file in corso [{1}]", i, local_filename));
-                                        // Verified by reading the file back. A mismatch is counted
-                                        // and thrown, and the catch stops this invoice's remaining
-                                        // formats.
+                                        // Verified by reading the file back. A mismatch is thrown,
+                                        // and the catch counts it and stops this invoice's
+                                        // remaining formats.
                                         File.WriteAllBytes(local_filename, data);
 
                                         //CHECK ERRORS
                                         if (Cryptography.ToHex(Cryptography.ComputeHash(Cryptography.DigestAlgorithm.MD5, local_filename)) != file_hash)
                                         {
-                                            isSomeError = true;
-                                            FilesERROR++;
                                             throw new Exception("Errore nella scrittura del file [CORRUPTED_OUTPUT]");
                                         }
                                     }
@@ -297,11 +293,8 @@ namespace torsaza.app.melviza.classes
                                     LogInfo(string.Format("Errore ExchangeServices - CreateBinding [{0}]", ex.Message));
 
                                     // A package or credit error does not block the timestamp
-                                    // advance, and it also clears errors raised earlier in this
-                                    // run.
-                                    if (ex.Message.Contains("Pacchetto non attivo o bloccato") || ex.Message.Contains("Credito fatture passive esaurito"))
-                                        isSomeError = false;
-                                    else
+                                    // advance; errors raised earlier in this run still do.
+                                    if (!ex.Message.Contains("Pacchetto non attivo o bloccato") && !ex.Message.Contains("Credito fatture passive esaurito"))
                                     {
                                         isSomeError = true;
                                         FilesERROR ++;
@@ -315,8 +308,8 @@ namespace torsaza.app.melviza.classes
                             LogInfo(string.Format("{0}. Fattura esclusa dalla sincronizzazione [{1}]", i, tb.ToStringProperties()));
                         }
                     }
-                    // OK is Total minus duplicates and errors. Skipped PDFs and formats not
-                    // attempted after a break still count in Total.
+                    // OK is Total minus files already there and errors. Formats not attempted
+                    // after a break still count in Total.
                     message = string.Format("{0} files ricevuti / {1} fatture\n[OK: {2}, già elaborati: {3}]", Total, fatture.Count(), (Total - FilesAlreadyDOWNLOADED - FilesERROR), FilesAlreadyDOWNLOADED);
                     LogInfo(string.Format("» Fine attività: {0}", message));
 

@@ -12,9 +12,10 @@ namespace dev.core.utils
         static Mutex _mutex = null;
         public static string GetMutexUniqueName(string[] args)
         {
-            // Hash of this caller's assembly name, the connection strings ordered by name, and the
-            // arguments. The same program with other settings or arguments can run alongside.
-            string parameters = Assembly.GetCallingAssembly().FullName;
+            // Hash of the program's assembly name (the caller's, where there is no entry assembly),
+            // the connection strings ordered by name, and the arguments. The same program with
+            // other settings or arguments can run alongside.
+            string parameters = (Assembly.GetEntryAssembly() ?? Assembly.GetCallingAssembly()).FullName;
             try
             {
                 parameters += string.Join("|",

@@ -131,6 +131,7 @@ namespace dev.core.utils
                     }
                 }
             }
+            rnd.Dispose();
             return new string(result);
         }
 

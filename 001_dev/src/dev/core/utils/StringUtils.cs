@@ -191,7 +191,8 @@ namespace dev.core.utils
 				// The last dot is the decimal separator and earlier dots are treated as thousands.
 				// "1.234,5" becomes "1.234.5", which gives 1234.5. The value is built in decimal
 				// to avoid binary rounding.
-				if (text.LastIndexOf('.') > 0)
+				// A trailing separator has no decimals, so "5." is read as 5.
+				if (text.LastIndexOf('.') > 0 && !text.EndsWith("."))
 				{
 					dec = text.Substring(text.LastIndexOf('.') + 1);
 					integer = text.Substring(0, text.LastIndexOf('.')).Replace(".", "");
@@ -220,8 +221,8 @@ namespace dev.core.utils
 				// remove whitespace delimiter
 				text = text.Replace(" ", "");
 
-				// split text by delimiter
-				foreach (string range in text.Split(';'))
+				// split text by delimiter, skipping empty items such as the one after a trailing ';'
+				foreach (string range in text.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
 				{
 					// check start value
 					int start = int.Parse(range.Split('-')[0]);

@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.Script.Serialization;
 
@@ -269,8 +270,11 @@ namespace dev.core.utils.web
                     throw new WebException(String.Format("Request failed. Received HTTP code {0}.", response.StatusCode));
                 }
                 String url = response.ResponseUri.ToString();
+                // The plain filename parameter, wherever it stands among the others; a header
+                // without one gives no file name.
+                Match disposition_filename = Regex.Match(response.Headers["Content-Disposition"] ?? "", "filename=\\s*\"?([^\";]+)", RegexOptions.IgnoreCase);
                 filename = response.Headers["Content-Disposition"] != null ?
-                    response.Headers["Content-Disposition"].Replace("attachment; filename=", "").Replace("inline; filename=", "").Replace("\"", "") :
+                    (disposition_filename.Success ? disposition_filename.Groups[1].Value.Trim() : null) :
                     (response.Headers["Location"] != null ? Path.GetFileName(response.Headers["Location"]) : null);
                 using (Stream responseStream = response.GetResponseStream())
                 {

@@ -208,62 +208,67 @@ namespace dev.core.utils.web
  
         public void SendWithAttachments(string[] mail_to, string[] mail_cc, string[] mail_bcc, string mail_subject, string mail_body, string[] attachments_path)
         {
-            var msg = new MailMessage();
- 
-            // To 
-            if (mail_to != null)
+            // The message is disposed after the send, which closes the attached files.
+            using (var msg = new MailMessage())
             {
-                // Entries that are empty or contain no '@' are skipped without an error. Any other
-                // malformed address makes Add throw FormatException.
-                mail_to.Where(p => string.IsNullOrEmpty(p) == false && p.Contains("@"))
-                    .ToList().ForEach(p =>
-                    {
-                        msg.To.Add(p);
-                    });
-            }
  
-            // CC 
-            if (mail_cc != null) 
-            {
-                mail_cc.Where(p => string.IsNullOrEmpty(p) == false && p.Contains("@"))
-                    .ToList().ForEach(p =>
-                    {
-                        msg.CC.Add(p);
-                    });
-            }
- 
-            // BCC 
-            if (mail_bcc != null)
-            {
-                mail_bcc.Where(p => string.IsNullOrEmpty(p) == false && p.Contains("@"))
-                    .ToList().ForEach(p =>
-                    {
-                        msg.Bcc.Add(p);
-                    });
-            } 
- 
-            // From 
-            msg.From = new MailAddress(string.IsNullOrEmpty(smtp_from_address) == false ? smtp_from_address : ((NetworkCredential)smtp.Credentials).UserName);
- 
-            // Body & Subject & other stuff... 
-            msg.Body = mail_body;
-            msg.Subject = mail_subject;
-            // HTML detection is a plain substring test on "<html>", "<br>" or "<div>", ignoring
-            // case. A null body throws here.
-            msg.IsBodyHtml = mail_body.ToLower().Contains("<html>") || mail_body.ToLower().Contains("<br>") || mail_body.ToLower().Contains("<div>"); // Determines if the body is html based. 
- 
-            // Attachments... 
-            if (attachments_path != null)
-            {
-                attachments_path.ToList().ForEach(p =>
+                // To 
+                if (mail_to != null)
                 {
-                    // Attachments open their files, and msg is never disposed, so the files stay
-                    // open until the attachments are garbage-collected.
-                    msg.Attachments.Add(new Attachment(p));
-                });
-            }
+                    // Entries that are empty or contain no '@' are skipped without an error. Any other
+                    // malformed address makes Add throw FormatException.
+                    mail_to.Where(p => string.IsNullOrEmpty(p) == false && p.Contains("@"))
+                        .ToList().ForEach(p =>
+                        {
+                            msg.To.Add(p);
+                        });
+                }
  
-            smtp.Send(msg);
+                // CC 
+                if (mail_cc != null) 
+                {
+                    mail_cc.Where(p => string.IsNullOrEmpty(p) == false && p.Contains("@"))
+                        .ToList().ForEach(p =>
+                        {
+                            msg.CC.Add(p);
+                        });
+                }
+ 
+                // BCC 
+                if (mail_bcc != null)
+                {
+                    mail_bcc.Where(p => string.IsNullOrEmpty(p) == false && p.Contains("@"))
+                        .ToList().ForEach(p =>
+                        {
+                            msg.Bcc.Add(p);
+                        });
+                } 
+ 
+                // From: the given address, else the account name when it is an address; otherwise the
+                // from address of the mail settings in the configuration stays.
+                string from_address = string.IsNullOrEmpty(smtp_from_address) == false ? smtp_from_address : (smtp.Credentials as NetworkCredential)?.UserName;
+                if (string.IsNullOrEmpty(from_address) == false && from_address.Contains("@"))
+                    msg.From = new MailAddress(from_address);
+ 
+                // Body & Subject & other stuff... 
+                msg.Body = mail_body;
+                msg.Subject = mail_subject;
+                // HTML detection is a plain substring test on "<html>", "<br>" or "<div>", ignoring
+                // case. A null body throws here.
+                msg.IsBodyHtml = mail_body.ToLower().Contains("<html>") || mail_body.ToLower().Contains("<br>") || mail_body.ToLower().Contains("<div>"); // Determines if the body is html based. 
+ 
+                // Attachments... 
+                if (attachments_path != null)
+                {
+                    attachments_path.ToList().ForEach(p =>
+                    {
+                        // Attachments keep their files open until msg is disposed.
+                        msg.Attachments.Add(new Attachment(p));
+                    });
+                }
+ 
+                smtp.Send(msg);
+            }
         }
     } 
 }

@@ -230,7 +230,10 @@ namespace dev.core.utils.xml
                     }
                     xml_schema_set.Compile();
 
-                    XmlSchemaObject root_schema_object = xml_schema_set.GlobalElements.Values.OfType<XmlSchemaObject>().First();
+                    // The global element named as the element, else the first one, which then
+                    // reports the element as not expected.
+                    XmlSchemaObject root_schema_object = xml_schema_set.GlobalElements[new XmlQualifiedName(xElement.Name.LocalName, xElement.Name.NamespaceName)]
+                        ?? xml_schema_set.GlobalElements.Values.OfType<XmlSchemaObject>().First();
                     List<String> errors = new List<String>();
                     xElement.Validate(root_schema_object, xml_schema_set, (sender, e) =>
                     {

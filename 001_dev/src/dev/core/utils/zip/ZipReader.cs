@@ -44,7 +44,16 @@ namespace dev.core.utils.zip
         /// <exception cref="System.NotSupportedException"></exception>
         public ZipReader(Stream stream)
         {
-            zip = new ZipArchive(stream, ZipArchiveMode.Read, leaveOpen: false);
+            // The reader owns the stream, so a stream that is no zip is closed here.
+            try
+            {
+                zip = new ZipArchive(stream, ZipArchiveMode.Read, leaveOpen: false);
+            }
+            catch
+            {
+                stream.Dispose();
+                throw;
+            }
         }
 
         /// <summary>
