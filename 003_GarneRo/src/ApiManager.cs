@@ -4,7 +4,6 @@ using GarneRo.DatiIVAServiceManager;
 using GarneRo.ExchangeServiceManager;
 using GarneRo.InvoicesServiceManager;
 using GarneRo.VendorServiceManager;
-using dev.core.utils.web;
 
 namespace GarneRo {
     /// <summary>
