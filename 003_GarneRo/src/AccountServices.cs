@@ -9,8 +9,8 @@ namespace GarneRo {
     public class AccountServices : AccountServiceClient, IDisposable {
 
         internal AccountServices(String address) : base(
-            IClientServices.CreateBinding(address),
-            IClientServices.CreateEndpoint(address, "api/AccountService.svc")) 
+            ClientServices.CreateBinding(address),
+            ClientServices.CreateEndpoint(address, "api/AccountService.svc")) 
         { }
 
         /// <summary>

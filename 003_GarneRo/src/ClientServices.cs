@@ -3,7 +3,7 @@ using System.ServiceModel;
 using System.ServiceModel.Channels;
 
 namespace GarneRo {
-    public static class IClientServices {
+    public static class ClientServices {
         public static EndpointAddress CreateEndpoint(String address, String name) {
         
             if (!String.IsNullOrEmpty(address))

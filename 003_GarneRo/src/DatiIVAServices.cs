@@ -9,8 +9,8 @@ namespace GarneRo {
     public class DatiIVAServices : DatiIVAServiceClient, IDisposable {
 
         internal DatiIVAServices(String address) : base(
-            IClientServices.CreateBinding(address),
-            IClientServices.CreateEndpoint(address, "api/DatiIVAService.svc")) 
+            ClientServices.CreateBinding(address),
+            ClientServices.CreateEndpoint(address, "api/DatiIVAService.svc")) 
         { }
 
         /// <summary>

@@ -9,8 +9,8 @@ namespace GarneRo {
     public class ExchangeServices : ExchangeServiceClient, IDisposable {
 
         internal ExchangeServices(String address) : base(
-            IClientServices.CreateBinding(address),
-            IClientServices.CreateEndpoint(address, "api/ExchangeService.svc")) 
+            ClientServices.CreateBinding(address),
+            ClientServices.CreateEndpoint(address, "api/ExchangeService.svc")) 
         { }
 
         /// <summary>

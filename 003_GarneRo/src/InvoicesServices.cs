@@ -9,8 +9,8 @@ namespace GarneRo {
     public class InvoicesServices : InvoicesServiceClient, IDisposable {
 
         internal InvoicesServices(String address) : base(
-            IClientServices.CreateBinding(address),
-            IClientServices.CreateEndpoint(address, "api/InvoicesService.svc")) 
+            ClientServices.CreateBinding(address),
+            ClientServices.CreateEndpoint(address, "api/InvoicesService.svc")) 
         { }
 
         /// <summary>

@@ -9,8 +9,8 @@ namespace GarneRo {
     public class VendorServices : VendorServiceClient, IDisposable {
 
         internal VendorServices(String address) : base(
-            IClientServices.CreateBinding(address),
-            IClientServices.CreateEndpoint(address, "api/VendorService.svc")) 
+            ClientServices.CreateBinding(address),
+            ClientServices.CreateEndpoint(address, "api/VendorService.svc")) 
         { }
 
         /// <summary>
