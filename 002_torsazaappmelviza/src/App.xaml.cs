@@ -211,7 +211,7 @@ namespace torsaza.app.melviza
             // is active.
             if (_NoWindowConsoleApplication)
             {
-                LogManager.Log("Application_RunAsConsoleApplication", "App");
+                LogManager.Log("Application_RunAsConsoleApplication", _LogSource);
 
                 var licensing = AppContext.LoadLicensing();
                 if (licensing != null)
@@ -228,7 +228,7 @@ namespace torsaza.app.melviza
 
         public void Application_InitializeComponents()
         {
-            LogManager.Log("Application_Startup.Application_InitializeComponents", "App");
+            LogManager.Log("Application_Startup.Application_InitializeComponents", _LogSource);
 
             // Built only once, so a repeat login does not add a second click handler to the tray
             // icon.
@@ -254,7 +254,7 @@ namespace torsaza.app.melviza
 
         public void Application_InitializeContext(AppContext context)
         {
-            LogManager.Log("Application_Startup.Application_InitializeContext", "App");
+            LogManager.Log("Application_Startup.Application_InitializeContext", _LogSource);
 
             // A new runner is created when none exists or the current one is idle; a busy runner
             // makes a new login throw.
@@ -284,7 +284,7 @@ namespace torsaza.app.melviza
         /// </summary>
         private void Application_Shutdown()
         {
-            LogManager.Log("Application_Shutdown", "App");
+            LogManager.Log("Application_Shutdown", _LogSource);
 
             // Dropping the panel reference also makes a hidden login window count as having no
             // context.
@@ -296,7 +296,7 @@ namespace torsaza.app.melviza
 
         public void Application_ExceptionCatch(Exception ex)
         {
-            LogManager.Log(ex, true, "App");
+            LogManager.Log(ex, true, _LogSource);
             // The message box is skipped in console mode because there is no user to dismiss it.
             if (!_NoWindowConsoleApplication)
                 MessageBox.Show(torsaza.app.melviza.Properties.Resources.App_error_msgbox + ex.Message, "Errore", MessageBoxButton.OK, MessageBoxImage.Error);
@@ -448,7 +448,7 @@ namespace torsaza.app.melviza
             {
                 if (e.Key == Key.W) Process.Start(_FolderAppData);
                 else if (e.Key == Key.E) Process.Start(AppDomain.CurrentDomain.BaseDirectory);
-                else if (e.Key == Key.R) WindowLogs.ShowWindow("App");
+                else if (e.Key == Key.R) WindowLogs.ShowWindow(_LogSource);
                 else if (e.Key == Key.T)
                 {
                     var version = Assembly.GetExecutingAssembly().GetName().Version;
@@ -469,7 +469,7 @@ namespace torsaza.app.melviza
                         if (MessageBoxResult.Yes == MessageBox.Show("ARE YOU SURE? APPLICATION WILL BE SHUT DOWN!"
                             , "TorsaRa melviZa", MessageBoxButton.YesNoCancel, MessageBoxImage.Warning, MessageBoxResult.No))
                         {
-                            LogManager.Log("Applicationp.RESET ALL [yes,yes]", "App");
+                            LogManager.Log("Applicationp.RESET ALL [yes,yes]", _LogSource);
 
                             //Cancella le impostazioni di sistema [direttiva config]
                             var pc = Path.Combine(_FolderAppData, "config").TrimEnd('\\').TrimEnd('/');
@@ -505,7 +505,7 @@ namespace torsaza.app.melviza
                     if (MessageBoxResult.Yes == MessageBox.Show("WARNING: RESET TIMESTAMPS FILES!!\nDO YOU WANT TO PROCEED ANYWAY?"
                         , "TorsaRa melviZa", MessageBoxButton.YesNoCancel, MessageBoxImage.Warning, MessageBoxResult.No))
                     {
-                        LogManager.Log("Application.RESET TIMESTAMPS FILES [yes]", "App");
+                        LogManager.Log("Application.RESET TIMESTAMPS FILES [yes]", _LogSource);
 
                         // Renaming the timestamps folder makes the tasks treat every file as
                         // changed on their next run.

@@ -136,7 +136,7 @@ namespace torsaza.app.melviza
                 }
                 else if (sender == btnChangeLicensing)
                 {
-                    LogManager.Log("WindowSettings.Click [ChangeLicensing]", "App");
+                    LogManager.Log("WindowSettings.Click [ChangeLicensing]", App._LogSource);
 
                     var licensing = classes.AppContext.LoadLicensing();
 
@@ -144,13 +144,13 @@ namespace torsaza.app.melviza
                 }
                 else if (sender == btnUpdate)
                 {
-                    LogManager.Log("WindowSettings.Click [Update]", "App");
+                    LogManager.Log("WindowSettings.Click [Update]", App._LogSource);
 
                     MessageBox.Show(Properties.Resources.Settings_NoUpdate_Msgbox, _Context.Layout.Title, MessageBoxButton.OK, MessageBoxImage.Information);
                 }
                 else if (sender == btnSubmitChanges)
                 {
-                    LogManager.Log("WindowSettings.Click [SubmitChanges]", "App");
+                    LogManager.Log("WindowSettings.Click [SubmitChanges]", App._LogSource);
 
                     // Saving is refused while the runner is busy, because jobs are reinitialised
                     // at the end of this branch; the exception is shown through the shared handler

@@ -45,7 +45,7 @@ namespace torsaza.app.melviza
                 }
                 else if (sender == btnLogin)
                 {
-                    LogManager.Log("WindowStartup.Click [Login]", "App");
+                    LogManager.Log("WindowStartup.Click [Login]", App._LogSource);
                     var licensing = (LicensingContext)DataContext;
                     //Salva impostazioni login
                     AppContext.LoadContext(licensing);

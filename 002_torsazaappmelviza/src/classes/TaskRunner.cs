@@ -55,7 +55,7 @@ namespace torsaza.app.melviza.classes
         {
             // If there are no enabled tasks or SchedulerWaitingMins is zero or less, no timer is
             // created and jobs run only by hand.
-            LogManager.Log($"TaskRunner(context)", "App");
+            LogManager.Log($"TaskRunner(context)", App._LogSource);
 
             // Save
             this._SchedulerWaitingMins = context.SchedulerWaitingMins;
@@ -70,9 +70,9 @@ namespace torsaza.app.melviza.classes
                 Status = TaskRunning.JobStatus.Unknown
             }).ToList();
 
-            LogManager.Log($"TaskRunner.Tasks.SchedulerWaitingMins [{this._SchedulerWaitingMins} min.]", "App");
-            LogManager.Log($"TaskRunner.Tasks.Count [{this.RunningCollection.Count} tasks]", "App");
-            this.RunningCollection.ForEach(p => LogManager.Log($"TaskRunner.{p.Task.Name}.Info [{p.Task.ToString()}]", "App"));
+            LogManager.Log($"TaskRunner.Tasks.SchedulerWaitingMins [{this._SchedulerWaitingMins} min.]", App._LogSource);
+            LogManager.Log($"TaskRunner.Tasks.Count [{this.RunningCollection.Count} tasks]", App._LogSource);
+            this.RunningCollection.ForEach(p => LogManager.Log($"TaskRunner.{p.Task.Name}.Info [{p.Task.ToString()}]", App._LogSource));
 
             // Timer init
             if (this.RunningCollection.Count > 0 && this._SchedulerWaitingMins > 0)
@@ -87,7 +87,7 @@ namespace torsaza.app.melviza.classes
                 // between runs.
                 this._Timer.Interval = new TimeSpan(0, 0, 30); // ogni 30 secondi
 
-                LogManager.Log($"TaskRunner.Timer.Start()", "App");
+                LogManager.Log($"TaskRunner.Timer.Start()", App._LogSource);
                 this._Timer.Start();
             }
         }
@@ -102,7 +102,7 @@ namespace torsaza.app.melviza.classes
         {
             // Error jobs restart only with force_start; Running and Paused jobs are left untouched
             // whatever the flag.
-            LogManager.Log($"TaskRunner.{running.Task.Name}.Run [status: '{running.Status.Name()}', force_start: '{force_start}']", "App");
+            LogManager.Log($"TaskRunner.{running.Task.Name}.Run [status: '{running.Status.Name()}', force_start: '{force_start}']", App._LogSource);
 
             // Cambio in uno stato se necessario
             if (running.Status == TaskRunning.JobStatus.OK ||
@@ -128,7 +128,7 @@ namespace torsaza.app.melviza.classes
             foreach (var p in this.RunningCollection.Where(p => p.Status == TaskRunning.JobStatus.OK || p.Status == TaskRunning.JobStatus.Unknown))
             {
                 // Log
-                LogManager.Log($"TaskRunner.RunAll.{p.Task.Name}]", "App");
+                LogManager.Log($"TaskRunner.RunAll.{p.Task.Name}]", App._LogSource);
 
                 // Prepara
                 p.Status = TaskRunning.JobStatus.Running;
@@ -150,7 +150,7 @@ namespace torsaza.app.melviza.classes
                 try
                 {
                     // Log
-                    LogManager.Log($"TaskRunner.{running.Task.Name}.DoWork" + (term > 1 ? $" [retry {term}° attempt]" : ""), "App");
+                    LogManager.Log($"TaskRunner.{running.Task.Name}.DoWork" + (term > 1 ? $" [retry {term}° attempt]" : ""), App._LogSource);
 
                     // Esegue
                     String message;
@@ -161,7 +161,7 @@ namespace torsaza.app.melviza.classes
                     running.Message = message;
 
                     // Log
-                    LogManager.Log($"TaskRunner.{running.Task.Name}.OK [message: '{message}']", "App");
+                    LogManager.Log($"TaskRunner.{running.Task.Name}.OK [message: '{message}']", App._LogSource);
 
                     // Exit
                     break;
@@ -170,14 +170,14 @@ namespace torsaza.app.melviza.classes
                 catch (Exception ex)
                 {
                     // Log
-                    LogManager.Log(ex, true, "App");
+                    LogManager.Log(ex, true, App._LogSource);
                     // Each failure is written both to the App log and to a log named after the
                     // task.
                     LogManager.Log(ex, true, running.Task.Name);
 
                     // Log
                     var s = $"TaskRunner.{running.Task.Name}.{(term < max ? "Error (waiting 60 secs. for retry)" : "Failed")}";
-                    LogManager.Log(s, "App");
+                    LogManager.Log(s, App._LogSource);
                     LogManager.Log(s, running.Task.Name);
 
                     // A meno di 3 tentativi
@@ -214,7 +214,7 @@ namespace torsaza.app.melviza.classes
 
         public void Pause(TaskRunning running, Boolean pause_on)
         {
-            LogManager.Log($"TaskRunner.{running.Task.Name}.Pause [pause_on: '{pause_on}']", "App");
+            LogManager.Log($"TaskRunner.{running.Task.Name}.Pause [pause_on: '{pause_on}']", App._LogSource);
 
             // Pause ON
             if (pause_on && (running.Status == TaskRunning.JobStatus.OK || 
