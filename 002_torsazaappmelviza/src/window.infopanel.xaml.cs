@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Windows;
 using System.Windows.Input;
-using GarneRo.AccountServiceManager;
 using dev.core.utils;
 using torsaza.app.melviza.classes;
 using AppContext = torsaza.app.melviza.classes.AppContext;
@@ -70,7 +69,7 @@ namespace torsaza.app.melviza
                     // opened.
                     using (var client = mgr.Initialize_AccountServices())
                     {
-                        Process.Start(((AccountServiceClient)client).Account_GetLoginLink(mgr.GetAuthorizationToken()));
+                        Process.Start(client.Account_GetLoginLink(mgr.GetAuthorizationToken()));
                     }
                 }
                 //Chiamate da tag manager delle singole voci

@@ -255,7 +255,7 @@ namespace torsaza.app.melviza.classes
             var waiting_secs = this._SchedulerWaitingMins * 60;
 
             // Vede se c'e' da avviare
-            var running = (from p in this.RunningCollection.Where(p => !p.LastRunningTimestamp.HasValue || (p.LastRunningTimestamp.HasValue ? (DateTime.Now).Subtract((DateTime)p.LastRunningTimestamp).TotalSeconds >= waiting_secs : false))
+            var running = (from p in this.RunningCollection.Where(p => !p.LastRunningTimestamp.HasValue || (p.LastRunningTimestamp.HasValue ? DateTime.Now.Subtract(p.LastRunningTimestamp.Value).TotalSeconds >= waiting_secs : false))
                            where p.Status == TaskRunning.JobStatus.OK || p.Status == TaskRunning.JobStatus.Unknown
                            select p).FirstOrDefault();
 
