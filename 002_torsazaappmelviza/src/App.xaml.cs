@@ -220,8 +220,8 @@ namespace torsaza.app.melviza
                     // A value of -1 makes the runner start every job at once instead of waiting
                     // for the schedule.
                     context.Tasks.SchedulerWaitingMins = -1; //esegue all'avvio tutti i jobs
-                    var maschera = new TaskRunner(context.Tasks, context.Account.ApiManager);
-                    maschera.RunAll();
+                    var runner = new TaskRunner(context.Tasks, context.Account.ApiManager);
+                    runner.RunAll();
                 }
             }
         }

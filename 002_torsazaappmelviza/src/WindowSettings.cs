@@ -191,8 +191,8 @@ namespace torsaza.app.melviza
                         }
                     }
 
-                    var mustcreatetimestamps1 = false;
-                    var mustcreatetimestamps2 = false;
+                    var askedtimestamps = false;
+                    var mustcreatetimestamps = false;
                     foreach (var task in _Context.Tasks.TaskCollection.OfType<classes.ITaskReceiverFatture>().Where(p => p.WorkingFolder != null && p.IsEnabled).ToList())
                     {
                         var timestampsfolder = System.IO.Path.Combine(App._FolderAppData, "timestamps");
@@ -205,29 +205,29 @@ namespace torsaza.app.melviza
                         // the same name share one file.
                         if (!File.Exists(System.IO.Path.Combine(timestampsfolder, task.Name + ".time")))
                         {
-                            if (!mustcreatetimestamps1)
+                            if (!askedtimestamps)
                             {
                                 // The user is asked once, at the first enabled receiving task
                                 // without a timestamp file; that single answer applies to every
                                 // later task in the loop. Cancel here does not abort the save, it
                                 // behaves like No.
                                 var result = MessageBox.Show(Properties.Resources.Settings_NoTimestamps_Msgbox, _Context.Layout.Title, MessageBoxButton.YesNoCancel, MessageBoxImage.Exclamation); //AS-38
-                                mustcreatetimestamps1 = true;
+                                askedtimestamps = true;
                                 if (result == MessageBoxResult.Yes)
                                 {
-                                    mustcreatetimestamps2 = true;
+                                    mustcreatetimestamps = true;
                                 }
                                 else if (result == MessageBoxResult.No)
                                 {
-                                    mustcreatetimestamps2 = false;
+                                    mustcreatetimestamps = false;
                                 }
                                 else if (result == MessageBoxResult.Cancel)
                                 {
-                                    mustcreatetimestamps2 = false;
+                                    mustcreatetimestamps = false;
                                 }
                             }
 
-                            if (mustcreatetimestamps2)
+                            if (mustcreatetimestamps)
                             {
                                 // A task without a timestamp file starts one year back from now,
                                 // e.g. a save on 31 January starts its window at the previous 31

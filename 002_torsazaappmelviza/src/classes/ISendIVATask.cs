@@ -37,13 +37,13 @@ namespace torsaza.app.melviza.classes
       using (DatiIVAServicesManager datiiva = services.Initialize_DatiIVAServices())
       {
         // recupero il token
-        String sxToken = services.GetAuthorizationToken();
+        String token = services.GetAuthorizationToken();
 
         // carico il file
-        Byte[] _msg = File.ReadAllBytes(input_filepath);
+        Byte[] fileContents = File.ReadAllBytes(input_filepath);
 
         DatiIVAServiceManager.ExchangeState[] response =
-          datiiva.DatiIVA_ImportZipPackToSend(sxToken, _msg);
+          datiiva.DatiIVA_ImportZipPackToSend(token, fileContents);
 
 
         outputs_OK = response.Where(p => !p.IsErrorExchange).Select(p => p.Filename).ToArray();

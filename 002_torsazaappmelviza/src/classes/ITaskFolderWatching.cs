@@ -446,9 +446,9 @@ namespace torsaza.app.melviza.classes
                 LogTask send_log = new LogTask();
                 send_log.DoWorkSetLog(services, operation, message, filename, SendMailAlertLogErrors);
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                LogInfo(string.Format("SendLog ['{0}']", ex2.Message));
+                LogInfo(string.Format("SendLog ['{0}']", ex.Message));
             }
         }
 

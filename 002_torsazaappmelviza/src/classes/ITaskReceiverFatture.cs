@@ -75,7 +75,7 @@ namespace torsaza.app.melviza.classes
         public string Filters_FiscalCodes { get; set; }
 
         /// <summary>
-        /// Fomato restituito nel risultato del servizio
+        /// Formato restituito nel risultato del servizio
         /// </summary>
         public List<ReceiverFormat> ReceiverFormats 
         {
@@ -164,23 +164,23 @@ namespace torsaza.app.melviza.classes
                     bool isSomeError = false;
 
                     LogInfo(string.Format("Trovati {0} fatture da processare.", fatture.Count()));
-                    foreach (var tb in fatture)
+                    foreach (var fattura in fatture)
                     {
                         i++;
                         // With no filters, every invoice passes.
                         if (include_filters.Count() + exclude_filters.Count() == 0 
-                            || ((include_filters.Count() <= 0 || include_filters.Contains(tb.ClientePartitaIva) || include_filters.Contains(tb.DichiarantePartitaIva))
-                             && (exclude_filters.Count() <= 0 || (!exclude_filters.Contains(tb.ClientePartitaIva) && !exclude_filters.Contains(tb.DichiarantePartitaIva)))
+                            || ((include_filters.Count() <= 0 || include_filters.Contains(fattura.ClientePartitaIva) || include_filters.Contains(fattura.DichiarantePartitaIva))
+                             && (exclude_filters.Count() <= 0 || (!exclude_filters.Contains(fattura.ClientePartitaIva) && !exclude_filters.Contains(fattura.DichiarantePartitaIva)))
                             ))
                         {
-                            LogInfo(string.Format("{0}. Ricezione in corso [{1}]", i, tb.ToStringProperties()));
+                            LogInfo(string.Format("{0}. Ricezione in corso [{1}]", i, fattura.ToStringProperties()));
 
                             //Sottocartella
                             var working_folder = WorkingFolder;
                             // The subfolder comes from the invoice fields, so invoices can be
                             // spread over several folders.
                             if (SubFolder_Enabled && !string.IsNullOrEmpty(SubFolder_NamingConvention))
-                                working_folder = Path.Combine(working_folder, Utils_ApplyNamingConvention(SubFolder_NamingConvention, tb));
+                                working_folder = Path.Combine(working_folder, Utils_ApplyNamingConvention(SubFolder_NamingConvention, fattura));
                             if (!Directory.Exists(working_folder))
                                 Directory.CreateDirectory(working_folder);
 
@@ -195,7 +195,7 @@ namespace torsaza.app.melviza.classes
                                 {
                                     // data_filename is an out argument: each download sets it
                                     // anew, to null when the response names no file.
-                                    var data = HttpUtils.HttpWebRequest(service.Invoices_GetDownloadLink(token, tb.InvoiceKey, dwrtype), out data_filename);
+                                    var data = HttpUtils.HttpWebRequest(service.Invoices_GetDownloadLink(token, fattura.InvoiceKey, dwrtype), out data_filename);
                                     if (data.Length > 0 && data_filename != null)
                                     {
                                         //DEDUPLICA
@@ -216,7 +216,7 @@ namespace torsaza.app.melviza.classes
                                         //fix filename
                                         if (!string.IsNullOrEmpty(RenameFiles_NamingConvention))
                                         {
-                                            var rename = Utils_ApplyNamingConvention(RenameFiles_NamingConvention, tb);
+                                            var rename = Utils_ApplyNamingConvention(RenameFiles_NamingConvention, fattura);
                                             // %A is replaced after the invoice fields, and after %E
                                             // is removed, so a "%E" inside the inserted name stays.
                                             rename = rename.Replace("%E", ""); //escape E[xtension]
@@ -243,9 +243,9 @@ namespace torsaza.app.melviza.classes
                                             // processed, and any other match gets a unique name.
                                             if (dwrtype == DownloadRequestType.PdfTeldavikSimple || dwrtype == DownloadRequestType.PdfADE || dwrtype == DownloadRequestType.PdfAssoSoftware)
                                             {
-                                                var alreay_file_dir = Path.GetDirectoryName(local_filename);
-                                                var alreay_file_namef = Path.GetFileName(local_filename);
-                                                if (string.Compare(Directory.GetFiles(alreay_file_dir, alreay_file_namef)[0], local_filename, false) == 0)
+                                                var already_file_dir = Path.GetDirectoryName(local_filename);
+                                                var already_file_name = Path.GetFileName(local_filename);
+                                                if (string.Compare(Directory.GetFiles(already_file_dir, already_file_name)[0], local_filename, false) == 0)
                                                 {
                                                     LogInfo(string.Format("{0}. File già elaborato [{1}]", i, local_filename));
                                                     FilesAlreadyDOWNLOADED++;
@@ -305,7 +305,7 @@ namespace torsaza.app.melviza.classes
                         }
                         else
                         {
-                            LogInfo(string.Format("{0}. Fattura esclusa dalla sincronizzazione [{1}]", i, tb.ToStringProperties()));
+                            LogInfo(string.Format("{0}. Fattura esclusa dalla sincronizzazione [{1}]", i, fattura.ToStringProperties()));
                         }
                     }
                     // OK is Total minus files already there and errors. Formats not attempted

@@ -35,18 +35,18 @@ namespace torsaza.app.melviza.classes
 
     static String Utils_ApplyNamingConvention(String file_name, DatiIVAServiceManager.DatiIVA dativa)
     {
-      String filterd_name = file_name;
+      String filtered_name = file_name;
 
-      if (!String.IsNullOrEmpty(filterd_name) && dativa != null)
+      if (!String.IsNullOrEmpty(filtered_name) && dativa != null)
       {
-        filterd_name = filterd_name.Replace("%T", dativa.DatIVAType);
-        filterd_name = filterd_name.Replace("%O", dativa.OriginalFilename);
-        filterd_name = filterd_name.Replace("%S", dativa.ProgressivoSdI);
-        filterd_name = filterd_name.Replace("%A", dativa.DatIVAAnnoFiscale.ToString());
-        filterd_name = filterd_name.Replace("%P", dativa.PartitaIvaCF);
+        filtered_name = filtered_name.Replace("%T", dativa.DatIVAType);
+        filtered_name = filtered_name.Replace("%O", dativa.OriginalFilename);
+        filtered_name = filtered_name.Replace("%S", dativa.ProgressivoSdI);
+        filtered_name = filtered_name.Replace("%A", dativa.DatIVAAnnoFiscale.ToString());
+        filtered_name = filtered_name.Replace("%P", dativa.PartitaIvaCF);
       }
 
-      return PathUtils.RemoveInvalidChars(filterd_name, "-");
+      return PathUtils.RemoveInvalidChars(filtered_name, "-");
     }
     #endregion
     public Boolean RenameFiles_Enabled { get; set; }
@@ -86,7 +86,7 @@ namespace torsaza.app.melviza.classes
           if (dativa.Count() > 0)
           {
             Int32
-              _found_make = 0,
+              _downloads = 0,
               _cntexist = 0,
               _cnt = 0;
 
@@ -111,15 +111,15 @@ namespace torsaza.app.melviza.classes
               }
 
               // recupero il token
-              String sxToken = services.GetAuthorizationToken();
+              String token = services.GetAuthorizationToken();
 
-              _found_make++;
+              _downloads++;
               LogInfo(String.Format("{0}. Download in progress..", _cnt));
 
               String filename = null;
 
               // download file bytes
-              Byte[] _data = HttpUtils.HttpWebRequest(datiiva.DatiIVA_GetDownloadLinkEvidence(sxToken, ntf.DatIVAKey), out filename);
+              Byte[] _data = HttpUtils.HttpWebRequest(datiiva.DatiIVA_GetDownloadLinkEvidence(token, ntf.DatIVAKey), out filename);
 
               // keep only the file name part of the name given by the server
               if (filename != null)
@@ -141,12 +141,12 @@ namespace torsaza.app.melviza.classes
 
                 String output_filepath = Path.Combine(output_folder, receiver_filename);
 
-                // E8 - Controllo esistenza in destinazione
+                // Controllo esistenza in destinazione
                 if (File.Exists(output_filepath))
                 {
-                  String _file_hash2 = Cryptography.ToHex(Cryptography.ComputeHash(Cryptography.DigestAlgorithm.MD5, output_filepath));
+                  String _existing_file_hash = Cryptography.ToHex(Cryptography.ComputeHash(Cryptography.DigestAlgorithm.MD5, output_filepath));
 
-                  if (_file_hash2 != _file_hash)
+                  if (_existing_file_hash != _file_hash)
                   {
                     output_filepath = PathUtils.MakeUniqueSafeFilepath(output_filepath);
                   }
@@ -158,7 +158,7 @@ namespace torsaza.app.melviza.classes
                   }
                 }
 
-                // E9 - Copia nello share di rete
+                // Copia nello share di rete
                 LogInfo(String.Format("{0}. Scrittura file in corso [{1}]", _cnt, output_filepath));
 
                 File.WriteAllBytes(output_filepath, _data);
@@ -200,10 +200,10 @@ namespace torsaza.app.melviza.classes
       using (DatiIVAServicesManager datiiva = services.Initialize_DatiIVAServices())
       {
         // recupero il token
-        String sxToken = services.GetAuthorizationToken();
+        String token = services.GetAuthorizationToken();
 
         return
-          datiiva.DatiIVA_ListByTimestamp(sxToken, timestamp_from, timestamp_to)
+          datiiva.DatiIVA_ListByTimestamp(token, timestamp_from, timestamp_to)
             .Where(p => p.Status == "iva_validated" || p.Status == "iva_warning" || p.Status == "iva_rejected")
             .ToArray();
       }
