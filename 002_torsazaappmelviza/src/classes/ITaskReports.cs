@@ -50,10 +50,10 @@ namespace torsaza.app.melviza.classes
                 int TotalProcess = 0;
                 // Only periods that end before timestamp_to are exported. The current partial
                 // period waits for a later run.
-                for (var tb = Report_IsDailyReport ? timestamp_day_base.AddDays(1) : timestamp_day_base.AddHours(1); tb < timestamp_to; tb = Report_IsDailyReport ? tb.AddDays(1) : tb.AddHours(1))
+                for (var timestamp_period_end = Report_IsDailyReport ? timestamp_day_base.AddDays(1) : timestamp_day_base.AddHours(1); timestamp_period_end < timestamp_to; timestamp_period_end = Report_IsDailyReport ? timestamp_period_end.AddDays(1) : timestamp_period_end.AddHours(1))
                 {
-                    LogInfo(string.Format("Range temporale {0} -> {1}", timestamp_day_base, tb));
-                    var data = DoWork_GetReport(services, this.Report_IsXlsxFormat, timestamp_day_base, tb);
+                    LogInfo(string.Format("Range temporale {0} -> {1}", timestamp_day_base, timestamp_period_end));
+                    var data = DoWork_GetReport(services, this.Report_IsXlsxFormat, timestamp_day_base, timestamp_period_end);
                     if (data.Length > 0)
                     {
                         //Stream name
@@ -71,7 +71,7 @@ namespace torsaza.app.melviza.classes
                         LogInfo("Errore nella risposta del server (empty bytes)");
                     }
 
-                    timestamp_day_base = tb;
+                    timestamp_day_base = timestamp_period_end;
                 }
 
                 if (TotalProcess > 0)
