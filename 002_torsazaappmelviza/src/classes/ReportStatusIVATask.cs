@@ -29,8 +29,7 @@ namespace torsaza.app.melviza.classes
             using (var service = services.Initialize_DatiIVAServices())
             {
                 var token = services.GetAuthorizationToken();
-                var data = service.DatiIVA_GetStatusReport(token, timestamp_from, timestamp_to, use_xlsx);
-                return data;
+                return service.DatiIVA_GetStatusReport(token, timestamp_from, timestamp_to, use_xlsx);
             }
         }
     }

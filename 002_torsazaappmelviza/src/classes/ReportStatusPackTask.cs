@@ -29,8 +29,7 @@ namespace torsaza.app.melviza.classes
             using (var service = services.Initialize_VendorServices())
             {
                 var token = services.GetAuthorizationToken();
-                var data = service.Userdata_GetPackReport(token, timestamp_from, timestamp_to, use_xlsx);
-                return data;
+                return service.Userdata_GetPackReport(token, timestamp_from, timestamp_to, use_xlsx);
             }
         }
     }

@@ -29,8 +29,7 @@ namespace torsaza.app.melviza.classes
             using (var service = services.Initialize_InvoicesServices())
             {
                 var token = services.GetAuthorizationToken();
-                var data = service.Invoices_GetStatusReport(token, timestamp_from, timestamp_to, use_xlsx);
-                return data;
+                return service.Invoices_GetStatusReport(token, timestamp_from, timestamp_to, use_xlsx);
             }
         }
     }
