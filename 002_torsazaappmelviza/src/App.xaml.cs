@@ -77,10 +77,9 @@ namespace torsaza.app.melviza
             try
             {
                 //Determina la lingua utilizzata, usata ander per la costruzione dei controlli di input [formato data etc]
-                CultureInfo ci = CultureInfo.CurrentUICulture;
                 // Only the UI culture is set here; it is replaced by the layout language once a
                 // context is loaded in Application_InitializeContext.
-                Thread.CurrentThread.CurrentUICulture = ci;
+                Thread.CurrentThread.CurrentUICulture = CultureInfo.CurrentUICulture;
 
                 //Determina il corretto percorso della cartella AppData
                 var IsApplicationBasedDirectory = !ApplicationDeployment.IsNetworkDeployed;
