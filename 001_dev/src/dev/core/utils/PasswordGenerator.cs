@@ -56,78 +56,77 @@ namespace dev.core.utils
             // removed here.
             var charArrays = new[] { flatLow.ToCharArray(), flatUp.ToCharArray(), flatNum.ToCharArray(), flatSym.ToCharArray() }.Where(p => p.Length > 0).ToArray();
 
-            // randoms[k] counts the characters of class k not yet used in the current pass.
-            var randoms = new int[charArrays.Length];
-            for (int i = 0; i < randoms.Length; i++)
+            // unusedCounts[k] counts the characters of class k not yet used in the current pass.
+            var unusedCounts = new int[charArrays.Length];
+            for (int i = 0; i < unusedCounts.Length; i++)
             {
-                randoms[i] = charArrays[i].Length;
+                unusedCounts[i] = charArrays[i].Length;
             }
 
-            // Holds class indexes. Positions above mod3 hold classes already used in the current
-            // round.
-            var arrays = new int[charArrays.Length]; for (int i = 0; i < arrays.Length; i++) { arrays[i] = i; }
+            // Holds class indexes. Positions above boundary hold classes already used in the
+            // current round.
+            var classOrder = new int[charArrays.Length]; for (int i = 0; i < classOrder.Length; i++) { classOrder[i] = i; }
 
             var rnd = new RNGCryptoServiceProvider();
-            char[] result = null;
-            result = new char[length];
+            char[] result = new char[length];
 
-            int _PickRandom; int _PickRandom2; int _PickRandom3; int _PickRandom4;
+            int charIndex; int classIndex; int classSlot;
             {
                 // Each run of n characters from the start holds one of every enabled class, so a
                 // length of at least n includes all of them. With 4 classes and length 10,
                 // characters 0-3 and 4-7 each cover all four, and 8-9 two different ones.
-                int mod3 = arrays.Length - 1;
+                int boundary = classOrder.Length - 1;
                 for (int ir = 0; ir < result.Length; ir++)
                 {
-                    // The draw excludes position mod3. The class left at position 0 is taken last,
-                    // when mod3 reaches 0.
-                    if (mod3 == 0)
-                        _PickRandom3 = 0;
+                    // The draw excludes position boundary. The class left at position 0 is taken
+                    // last, when boundary reaches 0.
+                    if (boundary == 0)
+                        classSlot = 0;
                     else
-                        _PickRandom3 = NextRandom(rnd, 0, mod3);
-                    _PickRandom2 = arrays[_PickRandom3];
+                        classSlot = NextRandom(rnd, 0, boundary);
+                    classIndex = classOrder[classSlot];
 
                     // The picked character is moved past the unused part, so no character of a
                     // class repeats until the class is used up; then the count resets. With digits
                     // "23456789", the first eight digits drawn all differ.
-                    int ilastSymbole = randoms[_PickRandom2] - 1;
-                    if (ilastSymbole == 0)
-                        _PickRandom = 0;
+                    int lastUnused = unusedCounts[classIndex] - 1;
+                    if (lastUnused == 0)
+                        charIndex = 0;
                     else
-                        _PickRandom = NextRandom(rnd, 0, ilastSymbole + 1);
+                        charIndex = NextRandom(rnd, 0, lastUnused + 1);
 
-                    result[ir] = charArrays[_PickRandom2][_PickRandom];
+                    result[ir] = charArrays[classIndex][charIndex];
 
-                    if (ilastSymbole == 0)
+                    if (lastUnused == 0)
                     {
-                        randoms[_PickRandom2] = charArrays[_PickRandom2].Length;
+                        unusedCounts[classIndex] = charArrays[classIndex].Length;
                     }
-                    else if (ilastSymbole != _PickRandom)
+                    else if (lastUnused != charIndex)
                     {
-                        var tmp = charArrays[_PickRandom2][ilastSymbole];
-                        charArrays[_PickRandom2][ilastSymbole] = charArrays[_PickRandom2][_PickRandom];
-                        charArrays[_PickRandom2][_PickRandom] = tmp;
+                        var tmp = charArrays[classIndex][lastUnused];
+                        charArrays[classIndex][lastUnused] = charArrays[classIndex][charIndex];
+                        charArrays[classIndex][charIndex] = tmp;
 
-                        randoms[_PickRandom2]--;
-                    }
-                    else
-                        randoms[_PickRandom2]--;
-
-                    // When mod3 reaches 0 the round is over, and every class becomes available
-                    // again.
-                    if (mod3 == 0)
-                    {
-                        mod3 = arrays.Length - 1;
+                        unusedCounts[classIndex]--;
                     }
                     else
+                        unusedCounts[classIndex]--;
+
+                    // When boundary reaches 0 the round is over, and every class becomes
+                    // available again.
+                    if (boundary == 0)
                     {
-                        if (mod3 != _PickRandom3)
+                        boundary = classOrder.Length - 1;
+                    }
+                    else
+                    {
+                        if (boundary != classSlot)
                         {
-                            var tmp = arrays[mod3];
-                            arrays[mod3] = arrays[_PickRandom3];
-                            arrays[_PickRandom3] = tmp;
+                            var tmp = classOrder[boundary];
+                            classOrder[boundary] = classOrder[classSlot];
+                            classOrder[classSlot] = tmp;
                         }
-                        mod3--;
+                        boundary--;
                     }
                 }
             }
