@@ -281,13 +281,13 @@ namespace dev.core.utils
 			if (mod_3 > 0)
 				testo_da_convertire = testo_da_convertire.PadLeft(testo_da_convertire.Length + (3 - mod_3), '0');
 
-			int i3 = -1;
+			int group_index = -1;
 			while (testo_da_convertire != String.Empty)
 			{
 				string ret = string.Empty;
 				char[] char_array = testo_da_convertire.Substring(testo_da_convertire.Length - 3, 3).ToCharArray();
 				testo_da_convertire = testo_da_convertire.Substring(0, testo_da_convertire.Length - 3);
-				i3++;
+				group_index++;
 				for (int i = 0; i < 3; i++)
 				{
 					int n = int.Parse(char_array[i].ToString());
@@ -303,11 +303,11 @@ namespace dev.core.utils
 						{
 							// "dieci" followed by a units digit becomes the teen word instead: 1
 							// then 3 gives "tredici".
-							bool not_zero = !ret.EndsWith("dieci");
-							if (!not_zero)
+							bool not_teen = !ret.EndsWith("dieci");
+							if (!not_teen)
 								ret = ret.Substring(0, ret.Length - 5);
-							ret += (not_zero ? base_array[n] : base_array[n + 10]);
-							if (not_zero)
+							ret += (not_teen ? base_array[n] : base_array[n + 10]);
+							if (not_teen)
 							{
 								// Vowel elision: "ventiuno" becomes "ventuno", and "trentaotto"
 								// becomes "trentotto".
@@ -326,15 +326,14 @@ namespace dev.core.utils
 				}
 				if (ret != String.Empty)
 				{
-					string append;
 					string[] migliaia = { "uno", "mille", "unmilione", "unmiliardo", "millemiliardi", "unmilionedimiliardi", "unmiliardodimiliardi", "", "mila", "milioni", "miliardi", "milamiliardi", "milionidimiliardi", "miliardidimiliardi" };
 					// Indices 7 and up are plural scale words. A bare "uno" group switches to the
-					// singular forms at i3, giving "mille" rather than "unomila".
-					int idx = i3 + 7;
+					// singular forms at group_index, giving "mille" rather than "unomila".
+					int idx = group_index + 7;
 					if (ret == "uno")
 					{
 						ret = String.Empty;
-						idx = i3;
+						idx = group_index;
 					}
 
 					if (idx > migliaia.Length - 1)
@@ -345,8 +344,7 @@ namespace dev.core.utils
 					{
 						// Groups are prepended, since they are processed from least to most
 						// significant.
-						append = (i3 == 0 ? migliaia[idx] + ret : ret + migliaia[idx] + in_lettere_str);
-						in_lettere_str = append;
+						in_lettere_str = (group_index == 0 ? migliaia[idx] + ret : ret + migliaia[idx] + in_lettere_str);
 					}
 				}
 			}
