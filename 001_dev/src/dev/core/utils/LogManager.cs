@@ -255,7 +255,7 @@ namespace dev.core.utils
                 string _PREFIX = "System.Web.Services.Protocols.SoapException: Impossibile elaborare la richiesta. ---> ";
                 if (Message != null && Message.StartsWith(_PREFIX))
                 {
-                    Message = Message.Substring(_PREFIX.Length); ;
+                    Message = Message.Substring(_PREFIX.Length);
                 }
 
                 // Items are numbered only when there are several, e.g. "» Exception: [1] text".

@@ -54,11 +54,11 @@ namespace dev.core.utils.crypto
 
 			for (int i = 0; i < bytes.Length; i++)
 			{
-				byte num = (byte)(bytes[i] >> 4);
+				byte nibble = (byte)(bytes[i] >> 4);
 
-				chars[i * 2] = (char)(num > 9 ? num + 0x37 : num + 0x30);
-				num = (byte)(bytes[i] & 0xF);
-				chars[(i * 2) + 1] = (char)(num > 9 ? num + 0x37 : num + 0x30);
+				chars[i * 2] = (char)(nibble > 9 ? nibble + 0x37 : nibble + 0x30);
+				nibble = (byte)(bytes[i] & 0xF);
+				chars[(i * 2) + 1] = (char)(nibble > 9 ? nibble + 0x37 : nibble + 0x30);
 			}
 
 			return new string(chars).ToLower();
