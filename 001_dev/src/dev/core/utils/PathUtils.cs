@@ -256,7 +256,7 @@ namespace dev.core.utils
 			// Folders are numbered. Names that are not numbers parse as 0, so they never raise the
 			// maximum. An empty repository starts at 0.
 			int first_level_dir_count = (list_first_dir.Count() > 0 ?
-										 list_first_dir.Max(p => { int sysvalue; int.TryParse(Path.GetFileName(p), out sysvalue); return sysvalue; }) : 0);
+										 list_first_dir.Max(p => { int dir_number; int.TryParse(Path.GetFileName(p), out dir_number); return dir_number; }) : 0);
 
 			// Verifica esistenza cartella tecnica
 			string path_fisico_1 = Path.Combine(repository_path, first_level_dir_count.ToString());
@@ -271,7 +271,7 @@ namespace dev.core.utils
 			}
 
 			// restituisce il percorso primo livello cartella
-			string str_result = relative_path + first_level_dir_count.ToString();
+			string first_level_path = relative_path + first_level_dir_count.ToString();
 
 			// percorso per generazione directory e files
 			repository_path = Path.Combine(repository_path, first_level_dir_count.ToString());
@@ -283,7 +283,7 @@ namespace dev.core.utils
 			var list_second_dir = Directory.GetDirectories(repository_path);
 
 			int second_level_dir_count = (list_second_dir.Count() > 0 ?
-										  list_second_dir.Max(p => { int sysvalue; int.TryParse(Path.GetFileName(p), out sysvalue); return sysvalue; }) : 0);
+										  list_second_dir.Max(p => { int dir_number; int.TryParse(Path.GetFileName(p), out dir_number); return dir_number; }) : 0);
 
 			// Verifica esistenza cartella tecnica
 			string path_fisico_2 = Path.Combine(repository_path, second_level_dir_count.ToString());
@@ -298,7 +298,7 @@ namespace dev.core.utils
 			}
 
 			// Restituisce il path completo primo e secondo livello
-			string str_sys_2 = str_result + "\\" + second_level_dir_count.ToString();
+			string two_level_path = first_level_path + "\\" + second_level_dir_count.ToString();
 
 			// full path for directory generation
 			repository_path = Path.Combine(repository_path, second_level_dir_count.ToString());
@@ -308,7 +308,7 @@ namespace dev.core.utils
 
 			// Only the relative "first\second" path is returned, and both folders exist on disk at
 			// this point. Concurrent callers can pick the same folder.
-			return str_sys_2;
+			return two_level_path;
 		}
 
 		/// <summary>
