@@ -392,10 +392,10 @@ namespace torsaza.app.melviza.classes
         LogTask task = new LogTask();
         task.DoWorkSetLog(services, 101, message, null, sendmail);
       }
-      catch(Exception exvv) {
+      catch(Exception ex) {
         LogManager.Log(String.Format(
           "AppContext.LoadContext.sendLog ['{0}']",
-          exvv.Message), App._LogSource);
+          ex.Message), App._LogSource);
       }
     }
     #endregion
