@@ -13,15 +13,9 @@ namespace GarneRo {
             ClientServices.CreateEndpoint(address, "api/AccountService.svc")) 
         { }
 
-        /// <summary>
-        /// A faulted channel is aborted, since Close would throw there and hide the call's error.
-        /// </summary>
         public void Dispose() {
 
-            if (State == CommunicationState.Faulted)
-                Abort();
-            else
-                Close();
+            ClientServices.CloseOrAbort(this);
         }
     }
 }

@@ -39,5 +39,16 @@ namespace GarneRo {
 
             throw new Exception("IServices - Enable to find 'Address' property");
         }
+
+        /// <summary>
+        /// A faulted channel is aborted, since Close would throw there and hide the call's error.
+        /// </summary>
+        public static void CloseOrAbort(ICommunicationObject client) {
+
+            if (client.State == CommunicationState.Faulted)
+                client.Abort();
+            else
+                client.Close();
+        }
     }
 }

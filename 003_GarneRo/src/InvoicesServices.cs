@@ -1,5 +1,4 @@
 using System;
-using System.ServiceModel;
 using GarneRo.InvoicesServiceManager;
 
 namespace GarneRo {
@@ -13,15 +12,9 @@ namespace GarneRo {
             ClientServices.CreateEndpoint(address, "api/InvoicesService.svc")) 
         { }
 
-        /// <summary>
-        /// A faulted channel is aborted, since Close would throw there and hide the call's error.
-        /// </summary>
         public void Dispose() {
 
-            if (State == CommunicationState.Faulted)
-                Abort();
-            else
-                Close();
+            ClientServices.CloseOrAbort(this);
         }
     }
 }
